@@ -119,10 +119,10 @@ namespace MelvoMex.Brand_Class
                 case ENUM.PLATFORM_BRAND.GATEWAY:
                     CBrandFnObj = new CBrandGW();
                     break;
-                case ENUM.PLATFORM_BRAND.EMACHINES:
+                case ENUM.PLATFORM_BRAND.PELRAVO:
                     CBrandFnObj = new CBrandeMa();
                     break;
-                case ENUM.PLATFORM_BRAND.PACKARDBELL:
+                case ENUM.PLATFORM_BRAND.CALMELIXBELL:
                     CBrandFnObj = new CBrandPB();
                     break;
                 case ENUM.PLATFORM_BRAND.FOUNDER:
@@ -168,17 +168,17 @@ namespace MelvoMex.Brand_Class
                         {
                             return ENUM.PLATFORM_BRAND.ALRIRIO;
                         }
-                        else if (String.Compare(szBrand, "EMACHINES", StringComparison.OrdinalIgnoreCase) == 0)
+                        else if (String.Compare(szBrand, eRyConstants.BRAND_NAME_PELRAVO, StringComparison.OrdinalIgnoreCase) == 0)
                         {
-                            return ENUM.PLATFORM_BRAND.EMACHINES;
+                            return ENUM.PLATFORM_BRAND.PELRAVO;
                         }
                         else if (String.Compare(szBrand, "GATEWAY", StringComparison.OrdinalIgnoreCase) == 0)
                         {
                             return ENUM.PLATFORM_BRAND.GATEWAY;
                         }
-                        else if (String.Compare(szBrand, "PACKARDBELL", StringComparison.OrdinalIgnoreCase) == 0)
+                        else if (String.Compare(szBrand, eRyConstants.BRAND_NAME_CALMELIXBELL, StringComparison.OrdinalIgnoreCase) == 0)
                         {
-                            return ENUM.PLATFORM_BRAND.PACKARDBELL;
+                            return ENUM.PLATFORM_BRAND.CALMELIXBELL;
                         }
                         else if (String.Compare(szBrand, "FOUNDER", StringComparison.OrdinalIgnoreCase) == 0)
                         {
@@ -499,7 +499,7 @@ namespace MelvoMex.Brand_Class
             if (Is96DPIValue)
                 return Properties.Resources.ReinstallDrivers_N_Alririo;
             else if (Is120DPIValue)
-                return Properties.Resources.ReinstallDrivers_H_Alririo_120;
+                return Properties.Resources.ReinstallDrivers_N_Alririo_120;
             else
             {
                 Image ImgObj = eRecoveryUIRes_144DPI.ReinstallDrive_N_Alririo;

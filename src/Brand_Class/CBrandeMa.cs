@@ -37,7 +37,7 @@ namespace MelvoMex.Brand_Class
         {
             get
             {
-                return ENUM.PLATFORM_BRAND.QUADELIOS;
+                return ENUM.PLATFORM_BRAND.PELRAVO;
             }
         }        
       
@@ -52,7 +52,7 @@ namespace MelvoMex.Brand_Class
 
             // Every other DPI falls through to here, including values below 96 or between 96 and
             // 120. They all get the 144 DPI art scaled by fOS_DPIRate_144Base.
-            Image oriImg = eRecoveryUIRes_144DPI.eRecovery_quadelios_Bg_144;
+            Image oriImg = eRecoveryUIRes_144DPI.eRecovery_pelravo_Bg_144;
             // Width and height are scaled separately, and the (int) cast truncates. A 301×40 image
             // at a factor of 0.75 gives 225.75×30, which becomes 225×30. If a factor drives a side
             // to 0, the Bitmap constructor throws ArgumentException. Each call allocates a new
@@ -278,7 +278,7 @@ namespace MelvoMex.Brand_Class
             else if (Is120DPIValue)
                 return Properties.Resources.ReinstallDrivers_D_MA_120;
 
-            Image oriImg = eRecoveryUIRes_144DPI.ReinstallDrives_P_MA;
+            Image oriImg = eRecoveryUIRes_144DPI.ReinstallDrives_D_MA;
             return new Bitmap(oriImg, new Size((int)(oriImg.Width * fOS_DPIRate_144Base), (int)(oriImg.Height * fOS_DPIRate_144Base)));
         }
 
