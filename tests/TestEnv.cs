@@ -8,7 +8,8 @@ using Xunit;
 namespace MelvoMex.Tests
 {
     /// <summary>
-    /// Points Mono's LocalMachine registry at a folder of this test run before the first access.
+    /// Points Mono's LocalMachine registry (MONO_REGISTRY_PATH) and %Public% at folders of this
+    /// test run before the first access.
     /// </summary>
     static class TestEnv
     {
@@ -17,6 +18,7 @@ namespace MelvoMex.Tests
         static TestEnv()
         {
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(szRoot, "registry"));
+            Environment.SetEnvironmentVariable("Public", Path.Combine(szRoot, "public"));
         }
 
         public static void Init()
