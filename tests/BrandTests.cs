@@ -19,10 +19,10 @@ namespace MelvoMex.Tests
 
         [Theory]
         [InlineData("alririo", PLATFORM_BRAND.ALRIRIO, typeof(CBrandAlririo), "Alririo eRecovery Management", "Alririo")]
-        [InlineData("GATEWAY", PLATFORM_BRAND.GATEWAY, typeof(CBrandGW), "Brightline Recovery Management", "Brightline")]
-        [InlineData("PelraVo", PLATFORM_BRAND.PELRAVO, typeof(CBrandeMa), "quadeLios Recovery Management", "quadeLios")]
+        [InlineData("GATEWAY", PLATFORM_BRAND.GATEWAY, typeof(CBrandGW), "Gateway Recovery Management", "Gateway")]
+        [InlineData("PelraVo", PLATFORM_BRAND.PELRAVO, typeof(CBrandeMa), "pelraVo Recovery Management", "pelraVo")]
         [InlineData("calmelixbell", PLATFORM_BRAND.CALMELIXBELL, typeof(CBrandPB), "Calmelix Bell Recovery Management", "Calmelix Bell")]
-        [InlineData("Founder", PLATFORM_BRAND.FOUNDER, typeof(CBrandFD), "Northwind Recovery Management", "Northwind")]
+        [InlineData("Founder", PLATFORM_BRAND.FOUNDER, typeof(CBrandFD), "Founder Recovery Management", "Founder")]
         [InlineData("", PLATFORM_BRAND.ALRIRIO, typeof(CBrandAlririo), "Alririo eRecovery Management", "Alririo")]
         [InlineData("EMACHINES", PLATFORM_BRAND.ALRIRIO, typeof(CBrandAlririo), "Alririo eRecovery Management", "Alririo")]
         [InlineData(null, PLATFORM_BRAND.ALRIRIO, typeof(CBrandAlririo), "Alririo eRecovery Management", "Alririo")]
@@ -121,7 +121,7 @@ namespace MelvoMex.Tests
         [Fact]
         public void ReplaceAcereRecoveryWordingKeepsAlririoText()
         {
-            Assert.Equal("Brightline Recovery Management", new CBrandGW().ReplaceAcereRecoveryWording("Alririo eRecovery Management"));
+            Assert.Equal("Gateway Recovery Management", new CBrandGW().ReplaceAcereRecoveryWording("Alririo eRecovery Management"));
             Assert.Equal("Alririo eRecovery Management", new CBrandAlririo().ReplaceAcereRecoveryWording("Alririo eRecovery Management"));
         }
 

@@ -6,6 +6,7 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Windows.Forms;
+using MelvoMex.Brand_Class;
 using MelvoMex.ENUM;
 using Microsoft.Win32;
 using Xunit;
@@ -73,16 +74,20 @@ namespace MelvoMex.Tests
             }
         }
 
-        [Fact]
-        public void SeteRyUITopSignalsOnlyTheBrandsWindow()
+        [Theory]
+        [InlineData("Gateway")]
+        [InlineData("Pelravo")]
+        [InlineData("Founder")]
+        public void SeteRyUITopSignalsOnlyTheBrandsWindow(string szBrand)
         {
-            using (SignalForm form = new SignalForm { Text = eRyConstants.BRAND_FULLNAME_CALMELIXBELL })
+            TestEnv.SetBrand(szBrand);
+            using (SignalForm form = new SignalForm { Text = CBrandBase.GetBrandFnObj(96).m_szTitle })
             {
                 form.Show();
                 Assert.True(WaitFor(() => eRyImport.FindWindow(null, form.Text) != 0));
 
-                CommonFuncs.SeteRyUITop(PLATFORM_BRAND.FOUNDER);
-                CommonFuncs.SeteRyUITop(PLATFORM_BRAND.CALMELIXBELL);
+                CommonFuncs.SeteRyUITop(PLATFORM_BRAND.ALRIRIO);
+                CommonFuncs.SeteRyUITop();
 
                 Assert.True(WaitFor(() => form.nSignals > 0));
                 WaitFor(() => form.nSignals > 1, 0.5);

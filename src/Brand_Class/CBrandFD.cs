@@ -20,8 +20,8 @@ namespace MelvoMex.Brand_Class
         /// </summary>
         public CBrandFD()
         {
-            m_szTitle = "Northwind Recovery Management";
-            m_szBrandName = "Northwind";
+            m_szTitle = eRyConstants.BRAND_FULLNAME_FOUNDER;
+            m_szBrandName = eRyConstants.BRAND_NAME_FOUNDER_LOWER;
 
             //for dialogbox title background color
             m_colorBrand = Color.FromArgb(234, 85, 32);

@@ -19,8 +19,8 @@ namespace MelvoMex.Brand_Class
         /// </summary>
         public CBrandGW()
         {
-            m_szTitle = "Brightline Recovery Management";
-            m_szBrandName = "Brightline";
+            m_szTitle = eRyConstants.BRAND_FULLNAME_GATEWAY;
+            m_szBrandName = eRyConstants.BRAND_NAME_GATEWAY_LOWER;
             // The brand colour is plain black.
             m_colorBrand = Color.FromArgb(0, 0, 0);
 

@@ -20,8 +20,8 @@ namespace MelvoMex.Brand_Class
         /// </summary>
         public CBrandeMa()
         {
-            this.m_szTitle          = "quadeLios Recovery Management";
-            this.m_szBrandName      = "quadeLios";
+            this.m_szTitle          = eRyConstants.BRAND_FULLNAME_PELRAVO;
+            this.m_szBrandName      = eRyConstants.BRAND_NAME_PELRAVO_LOWER;
 
             // Arguments are red, green and blue. Alpha stays at 255, so all three brand colours
             // are fully opaque.
