@@ -61,6 +61,7 @@ namespace MelvoMex
                 if (reg != null)
                 {
                     retValue = reg.GetValue("UI");
+                    reg.Close();
                     if (retValue != null)
                     {
                         szValue = retValue.ToString();                        
@@ -101,6 +102,7 @@ namespace MelvoMex
                     isEnableNC = 1;
 
                 reg.SetValue("eRyRunning", isEnableNC);
+                reg.Close();
             }
         }
         #endregion eRy function
@@ -303,6 +305,7 @@ namespace MelvoMex
                     {
                         // With false, a value that is already absent raises no exception.
                         AutoPlayReg.DeleteValue("DisableAutoplay", false);
+                        AutoPlayReg.Close();
                     }
                 }
                 else
@@ -310,6 +313,7 @@ namespace MelvoMex
                     if (AutoPlayReg != null)
                     {
                         AutoPlayReg.SetValue("DisableAutoplay", 1, RegistryValueKind.DWord);
+                        AutoPlayReg.Close();
                     }
                 }
             }
@@ -333,7 +337,7 @@ namespace MelvoMex
                     catply.FileName = szInstallPath + "\\catply.exe";
                     // catply.exe is started only if it exists under the install path.
                     if (File.Exists(szInstallPath + "\\catply.exe"))
-                        Process.Start(catply);
+                        Process.Start(catply)?.Dispose();
                 }
             }
         }
@@ -375,6 +379,7 @@ namespace MelvoMex
             if (reg != null)
             {
                 retValue = reg.GetValue("InstallPath");
+                reg.Close();
                 if (retValue != null)
                 {
                     szInstallPath = retValue.ToString();
@@ -404,7 +409,9 @@ namespace MelvoMex
                     Marshal.Copy(csk1.lpData, rawobject, 0, rawobject.Length);
                     retVal = Deserialize(rawobject);
                 }
-                szResult = retVal.ToString();
+                // An empty message carries no string: the result stays empty.
+                if (retVal != null)
+                    szResult = retVal.ToString();
             }
             else
             {
@@ -418,7 +425,8 @@ namespace MelvoMex
                     Marshal.Copy(csk1.lpData, rawobject, 0, rawobject.Length);
                     retVal = Deserialize(rawobject);
                 }
-                szResult = retVal.ToString();
+                if (retVal != null)
+                    szResult = retVal.ToString();
             }
 
             return szResult;
@@ -542,6 +550,8 @@ namespace MelvoMex
                             }
                         }
                     }
+                    eRyImport.FreeSid(pSid);
+                    Marshal.FreeHGlobal(ptrTokenInformation);
                 }
 
                 return false;
@@ -561,6 +571,7 @@ namespace MelvoMex
                 if (reg != null)
                 {
                     RegKeyObj = reg.GetValue(szKeyName);
+                    reg.Close();
                     if (RegKeyObj == null)
                         return false;
                     else

@@ -50,16 +50,17 @@ namespace MelvoMex
                 // At 144 DPI a 32-pixel icon becomes 38 (38.4 truncated).
                 if (CommonFuncs.IsSupportCurrentResolution)
                 {
-                    CD_Img = MelvoMex.Properties.Resources.DVD_RW_Alririo_120;
-                    CD_Img = new Bitmap(CD_Img, new Size((int)(CD_Img.Width * (ea.Graphics.DpiX / 120f)), (int)(CD_Img.Height * (ea.Graphics.DpiX / 120f))));
-                    DVD_Img = MelvoMex.Properties.Resources.DataDrive_D120;
-                    DVD_Img = new Bitmap(DVD_Img, new Size((int)(DVD_Img.Width * (ea.Graphics.DpiX / 120f)), (int)(DVD_Img.Height * (ea.Graphics.DpiX / 120f))));
+                    using (Image CD_Src = MelvoMex.Properties.Resources.DVD_RW_Alririo_120)
+                        CD_Img = new Bitmap(CD_Src, new Size((int)(CD_Src.Width * (ea.Graphics.DpiX / 120f)), (int)(CD_Src.Height * (ea.Graphics.DpiX / 120f))));
+                    using (Image DVD_Src = MelvoMex.Properties.Resources.DataDrive_D120)
+                        DVD_Img = new Bitmap(DVD_Src, new Size((int)(DVD_Src.Width * (ea.Graphics.DpiX / 120f)), (int)(DVD_Src.Height * (ea.Graphics.DpiX / 120f))));
                 }
                 else
                 {
                     CD_Img = this.imageList.Images[0];
                     DVD_Img = this.ImageList.Images[1];
                 }
+                SolidBrush ForeBrush = new SolidBrush(ea.ForeColor);
                 try
                 {
                     // An entry that is not a ComboBoxExItem, or an index of -1, throws here, and
@@ -70,16 +71,16 @@ namespace MelvoMex
                     if (t_item.ImageIndex == 0)
                     {
                         ea.Graphics.DrawImage(CD_Img, new Point(r.Left, r.Top));
-                        ea.Graphics.DrawString(t_item.Text, ea.Font, new SolidBrush(ea.ForeColor), r.Left + CD_Img.Width, r.Top);
+                        ea.Graphics.DrawString(t_item.Text, ea.Font, ForeBrush, r.Left + CD_Img.Width, r.Top);
                     }
                     else if (t_item.ImageIndex == 1)
                     {
                         ea.Graphics.DrawImage(DVD_Img, new Point(r.Left, r.Top));
-                        ea.Graphics.DrawString(t_item.Text, ea.Font, new SolidBrush(ea.ForeColor), r.Left + DVD_Img.Width, r.Top);
+                        ea.Graphics.DrawString(t_item.Text, ea.Font, ForeBrush, r.Left + DVD_Img.Width, r.Top);
                     }
                     else
                     {
-                        ea.Graphics.DrawString(t_item.Text, ea.Font, new SolidBrush(ea.ForeColor), r.Left, r.Top);
+                        ea.Graphics.DrawString(t_item.Text, ea.Font, ForeBrush, r.Left, r.Top);
                     }
                 }
                 catch
@@ -87,11 +88,15 @@ namespace MelvoMex
                     if (ea.Index == -1)
                     {
                         //iBurning DVD, burner couldn't use and the selected index will be -1
-                        ea.Graphics.DrawString(this.Text, ea.Font, new SolidBrush(ea.ForeColor), r.Left, r.Top);
+                        ea.Graphics.DrawString(this.Text, ea.Font, ForeBrush, r.Left, r.Top);
                     }
                     else
-                        ea.Graphics.DrawString(this.Items[ea.Index].ToString(), ea.Font, new SolidBrush(ea.ForeColor), r.Left, r.Top);
+                        ea.Graphics.DrawString(this.Items[ea.Index].ToString(), ea.Font, ForeBrush, r.Left, r.Top);
                 }
+                // The icons (fresh copies on both branches) and the brush serve this paint alone.
+                CD_Img.Dispose();
+                DVD_Img.Dispose();
+                ForeBrush.Dispose();
                 // This runs after the custom drawing, so DrawItem handlers paint on top of it.
                 base.OnDrawItem(ea);
             }

@@ -179,6 +179,11 @@ namespace MelvoMex.Tests
 
             Assert.Equal("UIRelaunch", funcs.ConvertMsgToString(CopyDataOf("UIRelaunch")));
             Assert.Throws<SerializationException>(() => funcs.ConvertMsgToString(CopyDataOf(42)));
+
+            // A message with no data reads as an empty string.
+            IntPtr lParamEmpty = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(eRyImport.COPYDATASTRUCT_X64)));
+            Marshal.StructureToPtr(new eRyImport.COPYDATASTRUCT_X64(), lParamEmpty, false);
+            Assert.Equal("", funcs.ConvertMsgToString(lParamEmpty));
         }
 
         [Fact]

@@ -156,6 +156,7 @@ namespace MelvoMex.Brand_Class
             if (regKey != null)
             {
                 object objBrand = regKey.GetValue("Brand");
+                regKey.Close();
                 if (objBrand != null)
                 {
                     // ToString accepts any registry value type, so a non-string value is compared

@@ -737,7 +737,7 @@ namespace MelvoMex.TextResource
 		{
 			get
 			{
-				return MyTextResource.ResourceManager.GetString("SetUFDBootableFail", MyTextResource.resourceCulture);
+				return MyTextResource.ResourceManager.GetString("CheckUFDMBRFail", MyTextResource.resourceCulture);
 			}
 		}
 
