@@ -142,7 +142,7 @@ namespace MelvoMex
         /// </summary>
         public static Font ChangeFontSize(Font oldFont, float rate)
         {
-            return ChangeFontSize((float)oldFont.Size / rate, oldFont);
+            return ChangeFontSize(oldFont.Size / rate, oldFont);
         }
 
         public static Font ChangeFontSize(float newSize, Font oldFont)
@@ -546,7 +546,7 @@ namespace MelvoMex
                                     Marshal.FreeHGlobal(ptrTokenInformation);
                                     return true;
                                 }
-                                ptrIndex = (IntPtr)(((IntPtr)ptrIndex).ToInt64() + Marshal.SizeOf(typeof(MelvoMex.eRyImport.SID_AND_ATTRIBUTES)));
+                                ptrIndex = (IntPtr)(ptrIndex.ToInt64() + Marshal.SizeOf(typeof(MelvoMex.eRyImport.SID_AND_ATTRIBUTES)));
                             }
                         }
                     }
