@@ -354,7 +354,7 @@ namespace MelvoMex
             if (isSuccess == false)
             {
                 OperatingSystem systemInfo = Environment.OSVersion;
-                if (systemInfo.Platform == PlatformID.Win32NT && systemInfo.Version.Major >= 6)
+                if (systemInfo.Platform == PlatformID.Win32NT && systemInfo.Version.Major >= eRyConstants.VISTA_MAJOR_VERSION)
                 {
                     return true;
                 }
@@ -362,7 +362,7 @@ namespace MelvoMex
                     return false;
             }
             else
-                if (os.dwPlatformId == 2 && os.dwMajorVersion >= 6)
+                if (os.dwPlatformId == eRyConstants.VER_PLATFORM_WIN32_NT && os.dwMajorVersion >= eRyConstants.VISTA_MAJOR_VERSION)
                 {
                     return true;
                 }
