@@ -95,13 +95,13 @@ namespace MelvoMex
             if (reg != null)
             {
                 // The flag is inverted: enabling writes 0 to eRyRunning and disabling writes 1.
-                int isEnableNC = 0;
+                int nDisableNC = 0;
                 if (bEnable == true)
-                    isEnableNC = 0;
+                    nDisableNC = 0;
                 else
-                    isEnableNC = 1;
+                    nDisableNC = 1;
 
-                reg.SetValue("eRyRunning", isEnableNC);
+                reg.SetValue("eRyRunning", nDisableNC);
                 reg.Close();
             }
         }
@@ -397,16 +397,16 @@ namespace MelvoMex
             // chosen by process bitness.
             if (!IsX64System())
             {
-                MelvoMex.eRyImport.COPYDATASTRUCT_WIN32 csk1 = (MelvoMex.eRyImport.COPYDATASTRUCT_WIN32)
+                MelvoMex.eRyImport.COPYDATASTRUCT_WIN32 copyData = (MelvoMex.eRyImport.COPYDATASTRUCT_WIN32)
                 Marshal.PtrToStructure(LParam, typeof(MelvoMex.eRyImport.COPYDATASTRUCT_WIN32));
                 Object retVal = null;
-                if (csk1.cbData > 0 && csk1.lpData != IntPtr.Zero)
+                if (copyData.cbData > 0 && copyData.lpData != IntPtr.Zero)
                 {
                     // The payload is copied into managed memory first, because lpData belongs to
                     // the sender and is valid only while the message is handled.
-                    byte[] rawobject = new byte[csk1.cbData];
+                    byte[] rawobject = new byte[copyData.cbData];
 
-                    Marshal.Copy(csk1.lpData, rawobject, 0, rawobject.Length);
+                    Marshal.Copy(copyData.lpData, rawobject, 0, rawobject.Length);
                     retVal = Deserialize(rawobject);
                 }
                 // An empty message carries no string: the result stays empty.
@@ -415,14 +415,14 @@ namespace MelvoMex
             }
             else
             {
-                MelvoMex.eRyImport.COPYDATASTRUCT_X64 csk1 = (MelvoMex.eRyImport.COPYDATASTRUCT_X64)
+                MelvoMex.eRyImport.COPYDATASTRUCT_X64 copyData = (MelvoMex.eRyImport.COPYDATASTRUCT_X64)
                     Marshal.PtrToStructure(LParam, typeof(MelvoMex.eRyImport.COPYDATASTRUCT_X64));
                 Object retVal = null;
-                if (csk1.cbData > 0 && csk1.lpData != IntPtr.Zero)
+                if (copyData.cbData > 0 && copyData.lpData != IntPtr.Zero)
                 {
-                    byte[] rawobject = new byte[csk1.cbData];
+                    byte[] rawobject = new byte[copyData.cbData];
 
-                    Marshal.Copy(csk1.lpData, rawobject, 0, rawobject.Length);
+                    Marshal.Copy(copyData.lpData, rawobject, 0, rawobject.Length);
                     retVal = Deserialize(rawobject);
                 }
                 if (retVal != null)

@@ -52,17 +52,17 @@ namespace MelvoMex.Brand_Class
         public override string SetCDDVDLabel4UserControl_SelectODD(int CDNeed, int DVDNeed)
         {
             string str_NeedDisk;
-            int intTmp = 0;
+            int iStrRemoveIndex = 0;
             str_NeedDisk = MyTextResource.DVDNeed;
 
             //find "%s" and replace the string
-            intTmp = str_NeedDisk.IndexOf("%s");
-            intTmp = str_NeedDisk.IndexOf("%s");
-            if (intTmp != -1)
+            iStrRemoveIndex = str_NeedDisk.IndexOf("%s");
+            iStrRemoveIndex = str_NeedDisk.IndexOf("%s");
+            if (iStrRemoveIndex != -1)
             {
                 // Remove and Insert at the same index swap the placeholder in place. Any later
                 // "%s" is left as it is.
-                str_NeedDisk = str_NeedDisk.Remove(intTmp, "%s".Length);
+                str_NeedDisk = str_NeedDisk.Remove(iStrRemoveIndex, "%s".Length);
                 string strItem;
                 // Counts above 10 are written as the quotient of division by 10, then "~", then
                 // the remainder: 13 gives "1~3" and 25 gives "2~5". Counts of 10 and below are
@@ -75,7 +75,7 @@ namespace MelvoMex.Brand_Class
                 else
                     strItem = DVDNeed.ToString();
 
-                str_NeedDisk = str_NeedDisk.Insert(intTmp, strItem);
+                str_NeedDisk = str_NeedDisk.Insert(iStrRemoveIndex, strItem);
 
             }
 
