@@ -722,7 +722,6 @@ namespace MelvoMex.Brand_Class
             strLabel = MyTextResource.DVDNeed;
             iStrRemoveIndex = strLabel.IndexOf("%s");
 
-            iStrRemoveIndex = strLabel.IndexOf("%s");
             if (iStrRemoveIndex != -1)
             {
                 // Only the first "%s" is replaced. Any later "%s" stays in the returned text.
@@ -733,10 +732,7 @@ namespace MelvoMex.Brand_Class
                 // becomes "2~3", while 10 stays "10". A count of 110 would give "11~0", because
                 // the division keeps every digit above the units.
                 if (DVDNeed > 10)
-                {
-                    int tempIdx = DVDNeed / 10;
-                    strDVDCount = tempIdx.ToString() + "~" + (DVDNeed % 10).ToString();
-                }
+                    strDVDCount = (DVDNeed / 10).ToString() + "~" + (DVDNeed % 10).ToString();
                 else
                     strDVDCount = DVDNeed.ToString();
 

@@ -57,7 +57,6 @@ namespace MelvoMex.Brand_Class
 
             //find "%s" and replace the string
             iStrRemoveIndex = str_NeedDisk.IndexOf("%s");
-            iStrRemoveIndex = str_NeedDisk.IndexOf("%s");
             if (iStrRemoveIndex != -1)
             {
                 // Remove and Insert at the same index swap the placeholder in place. Any later
@@ -68,10 +67,7 @@ namespace MelvoMex.Brand_Class
                 // the remainder: 13 gives "1~3" and 25 gives "2~5". Counts of 10 and below are
                 // printed whole, so 10 gives "10".
                 if (DVDNeed > 10)
-                {
-                    int tmp_10 = DVDNeed / 10;
-                    strItem = tmp_10.ToString() + "~" + (DVDNeed % 10).ToString();
-                }
+                    strItem = (DVDNeed / 10).ToString() + "~" + (DVDNeed % 10).ToString();
                 else
                     strItem = DVDNeed.ToString();
 
